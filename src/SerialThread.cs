@@ -2,6 +2,7 @@ using System;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Threading;
+using DTUConfig;
 
 public partial class SerialThread : IDisposable
 {
@@ -34,7 +35,7 @@ public partial class SerialThread : IDisposable
         m_SerialPort = new SerialPort();
         // A larger buffer keeps bursts of frames from overflowing while the handler sleeps.
         m_SerialPort.ReadBufferSize = 42000;
-        m_SerialPort.DataReceived += new SerialDataReceivedEventHandler(this.DataReceviedHandler);
+        m_SerialPort.DataReceived += new SerialDataReceivedEventHandler(this.DataReceviedHandler_Old2);
 
         TimerCallback tc = new TimerCallback(this.OnTimerDelay);
         // Made with Timeout.Infinite as due time, so the timer does not fire until Change sets a
@@ -198,6 +199,70 @@ public partial class SerialThread : IDisposable
             m_ThreadObject.Join(1000);
         }
         SerialPortClose();
+    }
+
+    //打開串口，然後定時發送硬體測試或HeartBeat
+    private void SerialPortWrite()
+    {
+        try
+        {
+            m_SerialPort.Open();
+        }
+        catch (Exception ex)
+        {
+            MainForm Parent = (MainForm)m_Owner;
+            Parent.BeginInvoke(new Action<string>(Parent.ShowError), ex.Message);
+            return;
+        }
+        m_Started = true;
+
+        // Mono never raises DataReceived, so there a second thread looks for received data in its
+        // place, also while SendCMD sleeps here.
+        if (Type.GetType("Mono.Runtime") != null)
+        {
+            new Thread(new ThreadStart(SerialPortRead)).Start();
+        }
+        while (m_Started == true)
+        {
+            if (m_IsSendCMD == false)
+            {
+                if (m_IsNeedHardwareTest == true)
+                {
+                    SendCMD(ReadDataItem.GetCMD_HardwareTest());
+                }
+                else
+                {
+                    SendCMD(ReadDataItem.GetCMD_HeartBeat());
+                }
+            }
+
+            int Waited = 0;
+            while ((m_Started == true) && (Waited < m_ReadInterval))
+            {
+                Thread.Sleep(20);
+                Waited += 20;
+            }
+        }
+    }
+
+    private void SerialPortRead()
+    {
+        while (m_Started == true)
+        {
+            Thread.Sleep(20);
+            if (m_SerialPort.BytesToRead > 0)
+            {
+                DataReceviedHandler_Old2(m_SerialPort, null);
+            }
+        }
+    }
+
+    private void SerialPortClose()
+    {
+        if (m_SerialPort.IsOpen == true)
+        {
+            m_SerialPort.Close();
+        }
     }
 
     /// <summary>
@@ -376,6 +441,32 @@ public partial class SerialThread : IDisposable
                 m_SerialPort.DiscardInBuffer();
             }
         }
+    }
+    #endregion
+
+    #region ========== 資料交給主程式 =============
+    private void SendSendDataStr_ToParent(byte[] ArrayData)
+    {
+        MainForm Parent = (MainForm)m_Owner;
+        Parent.BeginInvoke(new Action<byte[]>(Parent.ShowSendData), ArrayData);
+    }
+
+    private void SendReceviedDataStr_ToParent(byte[] ArrayData)
+    {
+        MainForm Parent = (MainForm)m_Owner;
+        Parent.BeginInvoke(new Action<byte[]>(Parent.ShowReceviedData), ArrayData);
+    }
+
+    private void SendReceviedDataItem_ToParent(ReadDataItem Item)
+    {
+        MainForm Parent = (MainForm)m_Owner;
+        Parent.BeginInvoke(new Action<ReadDataItem>(Parent.ShowReceviedDataItem), Item);
+    }
+
+    private void SendReceviedData_CMD_ToParent(byte[] ArrayData, bool IsCRCOK)
+    {
+        MainForm Parent = (MainForm)m_Owner;
+        Parent.BeginInvoke(new Action<byte[], bool>(Parent.ShowReceviedData_CMD), ArrayData, IsCRCOK);
     }
     #endregion
 

@@ -4039,6 +4039,36 @@ namespace DTUConfig
             return Temp;
         }
 
+        //ASCII数字转换: "60" (0x36 0x30) 为 60
+        public int GetIntValueFrom_ASCII(Byte[] DataArray)
+        {
+            return Convert.ToInt32(GetStringValueFrom_ArrayData(DataArray));
+        }
+
+        public int GetIntValueFrom_ASCII(Byte DataHigh, Byte DataLow)
+        {
+            return GetIntValueFrom_ASCII(new Byte[] { DataHigh, DataLow });
+        }
+
+        //按ASCII转换字符串
+        public String GetStringValueFrom_ArrayData(Byte[] DataArray)
+        {
+            return System.Text.Encoding.ASCII.GetString(DataArray);
+        }
+
+        //四个字节的IP: a.b.c.d
+        public String GetIPFrom_ArrayData(Byte[] DataArray)
+        {
+            return String.Format("{0}.{1}.{2}.{3}", DataArray[0], DataArray[1], DataArray[2], DataArray[3]);
+        }
+
+        //四个字节的IP，然后两个字节的端口(高字节在前)
+        public String GetIPAndPortFrom_ArrayData(Byte[] DataArray, ref Int32 Port)
+        {
+            Port = GetIntValueFrom_uint8_t(DataArray[4], DataArray[5]);
+            return GetIPFrom_ArrayData(DataArray);
+        }
+
 
         //波特率 IndexParam-->
         public String LoadBaudRate(Int32 IndexParam)

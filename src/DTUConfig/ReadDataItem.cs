@@ -900,6 +900,16 @@ namespace DTUConfig
             NewDataArray[NewDataArray.Length - 1] = (byte)(fcs >> 8);
             return (NewDataArray);
         }
+        //CRC校验：最后两个字节为前面所有字节的CRC，低字节在前
+        public static bool CheckCRCData(byte[] ArrayData)
+        {
+            if (ArrayData.Length < 2)
+            {
+                return false;
+            }
+            ushort fcs = (ushort)~CalculatePPPfcs16(0xFFFF, ArrayData, (ushort)(ArrayData.Length - 2));
+            return (ArrayData[ArrayData.Length - 2] == (byte)fcs) && (ArrayData[ArrayData.Length - 1] == (byte)(fcs >> 8));
+        }
         /// <summary>
         /// Reflected table for polynomial 0x8408. It is rebuilt on every call and does not depend
         /// on the static fcsTab having been initialised.

@@ -1,0 +1,273 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using DTUConfig;
+using Xunit;
+
+//每个测试：一个 DTU 替身（socat 的 pty 上），一个如 Program 所建的主视窗
+public sealed class StandInRig : IDisposable
+{
+    public readonly String m_PortName = "/tmp/ttyDTU-test-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+    private Process m_Socat;
+    private MainForm m_Form;
+    private Thread m_UIThread;
+
+    public StandInRig()
+    {
+        String StandIn = Path.Combine(Path.GetDirectoryName(new Uri(typeof(StandInRig).Assembly.CodeBase).LocalPath), "DtuStandIn.exe");
+        m_Socat = Process.Start(new ProcessStartInfo("socat", String.Format("PTY,link={0},raw,echo=0 \"EXEC:mono {1}\"", m_PortName, StandIn))
+        {
+            UseShellExecute = false
+        });
+        ManualResetEvent Shown = new ManualResetEvent(false);
+        m_UIThread = new Thread(delegate ()
+        {
+            m_Form = new MainForm();
+            m_Form.Shown += delegate { Shown.Set(); };
+            Application.Run(m_Form);
+        });
+        m_UIThread.SetApartmentState(ApartmentState.STA);
+        m_UIThread.Start();
+        Assert.True(Shown.WaitOne(20000), "window shown");
+        WaitUntil(() => File.Exists(m_PortName), "pty link");
+    }
+
+    public String Text(String Name)
+    {
+        return (String)m_Form.Invoke(new Func<String>(() => Find(Name).Text));
+    }
+
+    public void SetText(String Name, String Value)
+    {
+        m_Form.Invoke(new Action(() => Find(Name).Text = Value));
+    }
+
+    public void Select(String Name, int Index)
+    {
+        m_Form.Invoke(new Action(() => ((ComboBox)Find(Name)).SelectedIndex = Index));
+    }
+
+    public void Click(String Name)
+    {
+        m_Form.Invoke(new Action(() => ((Button)Find(Name)).PerformClick()));
+    }
+
+    //等下一个数据记录到达，使指令的回覆不与轮询的回覆同时到达
+    public void ClickAfterPoll(String Name)
+    {
+        int Records = Count(Text("m_TextLog"), "Receive: 55 AA 55 AA 03");
+        WaitUntil(() => Count(Text("m_TextLog"), "Receive: 55 AA 55 AA 03") > Records, "data record");
+        Click(Name);
+    }
+
+    public void Open()
+    {
+        SetText("m_ComboPort", m_PortName);
+        Click("m_ButtonOpen");
+        WaitUntil(() => Text("m_TextLog").Contains("Receive: 55 AA 55 AA 03"), "first data record");
+    }
+
+    public void WaitFor(String Name, String Expected)
+    {
+        WaitUntil(() => Text(Name).Contains(Expected), Name + " showing " + Expected);
+    }
+
+    public static int Count(String Text, String Part)
+    {
+        return Text.Split(new[] { Part }, StringSplitOptions.None).Length - 1;
+    }
+
+    public static void WaitUntil(Func<bool> Condition, String What)
+    {
+        Stopwatch Watch = Stopwatch.StartNew();
+        while (!Condition())
+        {
+            Assert.True(Watch.ElapsedMilliseconds < 15000, "timed out waiting for " + What);
+            Thread.Sleep(100);
+        }
+    }
+
+    private Control Find(String Name)
+    {
+        return m_Form.Controls.Find(Name, true)[0];
+    }
+
+    public void Dispose()
+    {
+        m_Form.Invoke(new Action(m_Form.Close));
+        m_UIThread.Join(10000);
+        m_Socat.Kill();
+        m_Socat.WaitForExit();
+        File.Delete(m_PortName);
+    }
+}
+
+public class StandInTests
+{
+    [Fact]
+    public void OpenShowsLiveDataAndReopens()
+    {
+        using (StandInRig Rig = new StandInRig())
+        {
+            Rig.Open();
+            Rig.WaitFor("m_TextData", "m_TypeID = 1");
+            Rig.WaitFor("m_TextData", "m_CSQ = 23");
+            Rig.Click("m_ButtonClose");
+            String Data = Rig.Text("m_TextData");
+
+            Rig.Open();
+            StandInRig.WaitUntil(() => Rig.Text("m_TextData") != Data, "a newer data record after reopening");
+        }
+    }
+
+    [Fact]
+    public void WrongPortNamesShowAnErrorAndLeaveTheWindowUsable()
+    {
+        using (StandInRig Rig = new StandInRig())
+        {
+            Rig.SetText("m_ComboPort", "");
+            Rig.Click("m_ButtonOpen");
+            Assert.StartsWith("Error: ", Rig.Text("m_LabelStatus"));
+
+            Rig.SetText("m_ComboPort", Rig.m_PortName + "-missing");
+            Rig.Click("m_ButtonOpen");
+            Rig.WaitFor("m_LabelStatus", "Error: ");
+
+            Rig.Open();
+        }
+    }
+
+    [Fact]
+    public void ReadConfigShowsTheFactoryRecords()
+    {
+        using (StandInRig Rig = new StandInRig())
+        {
+            Rig.Open();
+            Rig.ClickAfterPoll("m_ButtonReadConfig");
+            Rig.WaitFor("m_TextConfig", "m_APN_GPRS1 = CMNET");
+            String Config = Rig.Text("m_TextConfig");
+            Assert.Contains("m_BaudRate_Value_SerialPort1 = 9600", Config);
+            Assert.Contains("m_StationMode_Value_DTU = TCP Server", Config);
+            Assert.Contains("m_LogonFrame_CustomFrame = STANDIN-01", Config);
+            Assert.Contains("m_GateWayIP_GateWay = 192.0.2.10", Config);
+            Assert.Contains("m_GateWayPort_GateWay = 6001", Config);
+            Assert.Contains("m_DNS_IP1_GateWay = 192.0.2.53", Config);
+            Assert.Contains("m_ReConnectInterval_Min_MultiConnection = 30", Config);
+        }
+    }
+
+    [Fact]
+    public void SerialPortWriteIsReadBack()
+    {
+        using (StandInRig Rig = new StandInRig())
+        {
+            Rig.Open();
+            Rig.Select("m_ComboSerialBaudRate", 3);
+            Rig.Select("m_ComboSerialDataBits", 2);
+            Rig.Select("m_ComboSerialParity", 2);
+            Rig.Select("m_ComboSerialStopBits", 2);
+            Rig.ClickAfterPoll("m_ButtonWriteSerialPort");
+            Rig.Click("m_ButtonReadConfig");
+            Rig.WaitFor("m_TextConfig", "m_BaudRate_Value_SerialPort1 = 1200");
+            String Config = Rig.Text("m_TextConfig");
+            Assert.Contains("m_DataBit_SerialPort1 = 7", Config);
+            Assert.Contains("m_ParityBit_Value_SerialPort1 = Even", Config);
+            Assert.Contains("m_StopBit_Value_SerialPort1 = 2", Config);
+        }
+    }
+
+    [Fact]
+    public void GPRSWriteIsReadBack()
+    {
+        using (StandInRig Rig = new StandInRig())
+        {
+            Rig.Open();
+            Rig.SetText("m_TextDialingNumber", "*99#");
+            Rig.SetText("m_TextAPN", "internet.test");
+            Rig.SetText("m_TextUserName", "user1");
+            Rig.SetText("m_TextPassword", "pass1");
+            Rig.ClickAfterPoll("m_ButtonWriteGPRS");
+            Rig.Click("m_ButtonReadConfig");
+            Rig.WaitFor("m_TextConfig", "m_APN_GPRS1 = internet.test");
+            String Config = Rig.Text("m_TextConfig");
+            Assert.Contains("m_DialingNumber_GPRS1 = *99#", Config);
+            Assert.Contains("m_UserName_GPRS1 = user1", Config);
+            Assert.Contains("m_Password_GPRS1 = pass1", Config);
+        }
+    }
+
+    [Fact]
+    public void StationModeWriteIsReadBack()
+    {
+        using (StandInRig Rig = new StandInRig())
+        {
+            Rig.Open();
+            Rig.ClickAfterPoll("m_ButtonReadConfig");
+            Rig.WaitFor("m_TextConfig", "m_StationMode_Value_DTU = TCP Server");
+            Rig.Select("m_ComboStationMode", 1);
+            Rig.ClickAfterPoll("m_ButtonWriteStationMode");
+            Rig.Click("m_ButtonReadConfig");
+            Rig.WaitFor("m_TextConfig", "m_StationMode_Value_DTU = Client");
+        }
+    }
+
+    [Fact]
+    public void LogonFrameWriteIsReadBack()
+    {
+        using (StandInRig Rig = new StandInRig())
+        {
+            Rig.Open();
+            Rig.Select("m_ComboLogonFrameType", 1);
+            Rig.SetText("m_TextLogonFrame", "ABCD1234");
+            Rig.ClickAfterPoll("m_ButtonWriteLogonFrame");
+            Rig.Click("m_ButtonReadConfig");
+            Rig.WaitFor("m_TextConfig", "m_LogonFrame_CustomFrame = ABCD1234");
+            Assert.Contains("m_LogonFrameType_Value_CustomFrame = HEX", Rig.Text("m_TextConfig"));
+        }
+    }
+
+    [Fact]
+    public void FactoryResetBringsAWrittenValueBack()
+    {
+        using (StandInRig Rig = new StandInRig())
+        {
+            Rig.Open();
+            Rig.SetText("m_TextLogonFrame", "CHANGED");
+            Rig.ClickAfterPoll("m_ButtonWriteLogonFrame");
+            Rig.Click("m_ButtonReadConfig");
+            Rig.WaitFor("m_TextConfig", "m_LogonFrame_CustomFrame = CHANGED");
+            Rig.ClickAfterPoll("m_ButtonFactoryReset");
+            Rig.Click("m_ButtonReadConfig");
+            Rig.WaitFor("m_TextConfig", "m_LogonFrame_CustomFrame = STANDIN-01");
+        }
+    }
+
+    [Fact]
+    public void ReadStatusShowsTheStatus()
+    {
+        using (StandInRig Rig = new StandInRig())
+        {
+            Rig.Open();
+            Rig.ClickAfterPoll("m_ButtonReadStatus");
+            Rig.WaitFor("m_TextStatus", "m_SIMIP_String = 10.64.12.7");
+            Assert.Contains("m_SignalValue_String = 23", Rig.Text("m_TextStatus"));
+        }
+    }
+
+    [Theory]
+    [InlineData("m_ButtonConfigMode", "Receive: AA 55 AA 55 85 00 01 00")]
+    [InlineData("m_ButtonLogOff", "Receive: AA 55 AA 55 86 00 01 00")]
+    [InlineData("m_ButtonReboot", "Receive: AA 55 AA 55 92 00 01 00")]
+    [InlineData("m_ButtonReadVersion", "Receive: AA 55 AA 55 B0 00 10 44 54 55")]
+    public void CommandIsAnsweredInTheLog(String Button, String Answer)
+    {
+        using (StandInRig Rig = new StandInRig())
+        {
+            Rig.Open();
+            Rig.ClickAfterPoll(Button);
+            Rig.WaitFor("m_TextLog", Answer);
+        }
+    }
+}
