@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 
 class DtuStandIn
@@ -108,7 +109,7 @@ class DtuStandIn
                 return;
             case 0x05:
                 bool IsAdmin = Records.ContainsKey(0x8110) && Records.ContainsKey(0x8111)
-                    && Same(Records[0x8110], m_Records[0x8110]) && Same(Records[0x8111], m_Records[0x8111]);
+                    && Records[0x8110].SequenceEqual(m_Records[0x8110]) && Records[0x8111].SequenceEqual(m_Records[0x8111]);
                 Payload.Add((byte)(IsAdmin ? 0x00 : 0x01));
                 break;
             case 0x11:
@@ -191,11 +192,6 @@ class DtuStandIn
             Index += 4 + Length;
         }
         return Records;
-    }
-
-    private static bool Same(byte[] First, byte[] Second)
-    {
-        return Convert.ToBase64String(First) == Convert.ToBase64String(Second);
     }
 
     //CRC-16/X.25：多项式 0x8408（反射），初值 0xFFFF，结果取反

@@ -62,6 +62,14 @@ public sealed class StandInRig : IDisposable
         Click(Name);
     }
 
+    //写入（或其他改变参数的指令）后读回参数
+    public void ClickAndReadBack(String Name, String Expected)
+    {
+        ClickAfterPoll(Name);
+        Click("m_ButtonReadConfig");
+        WaitFor("m_TextConfig", Expected);
+    }
+
     public void Open()
     {
         SetText("m_ComboPort", m_PortName);
@@ -168,9 +176,7 @@ public class StandInTests
             Rig.Select("m_ComboSerialDataBits", 2);
             Rig.Select("m_ComboSerialParity", 2);
             Rig.Select("m_ComboSerialStopBits", 2);
-            Rig.ClickAfterPoll("m_ButtonWriteSerialPort");
-            Rig.Click("m_ButtonReadConfig");
-            Rig.WaitFor("m_TextConfig", "m_BaudRate_Value_SerialPort1 = 1200");
+            Rig.ClickAndReadBack("m_ButtonWriteSerialPort", "m_BaudRate_Value_SerialPort1 = 1200");
             String Config = Rig.Text("m_TextConfig");
             Assert.Contains("m_DataBit_SerialPort1 = 7", Config);
             Assert.Contains("m_ParityBit_Value_SerialPort1 = Even", Config);
@@ -188,9 +194,7 @@ public class StandInTests
             Rig.SetText("m_TextAPN", "internet.test");
             Rig.SetText("m_TextUserName", "user1");
             Rig.SetText("m_TextPassword", "pass1");
-            Rig.ClickAfterPoll("m_ButtonWriteGPRS");
-            Rig.Click("m_ButtonReadConfig");
-            Rig.WaitFor("m_TextConfig", "m_APN_GPRS1 = internet.test");
+            Rig.ClickAndReadBack("m_ButtonWriteGPRS", "m_APN_GPRS1 = internet.test");
             String Config = Rig.Text("m_TextConfig");
             Assert.Contains("m_DialingNumber_GPRS1 = *99#", Config);
             Assert.Contains("m_UserName_GPRS1 = user1", Config);
@@ -207,9 +211,7 @@ public class StandInTests
             Rig.ClickAfterPoll("m_ButtonReadConfig");
             Rig.WaitFor("m_TextConfig", "m_StationMode_Value_DTU = TCP Server");
             Rig.Select("m_ComboStationMode", 1);
-            Rig.ClickAfterPoll("m_ButtonWriteStationMode");
-            Rig.Click("m_ButtonReadConfig");
-            Rig.WaitFor("m_TextConfig", "m_StationMode_Value_DTU = Client");
+            Rig.ClickAndReadBack("m_ButtonWriteStationMode", "m_StationMode_Value_DTU = Client");
         }
     }
 
@@ -221,9 +223,7 @@ public class StandInTests
             Rig.Open();
             Rig.Select("m_ComboLogonFrameType", 1);
             Rig.SetText("m_TextLogonFrame", "ABCD1234");
-            Rig.ClickAfterPoll("m_ButtonWriteLogonFrame");
-            Rig.Click("m_ButtonReadConfig");
-            Rig.WaitFor("m_TextConfig", "m_LogonFrame_CustomFrame = ABCD1234");
+            Rig.ClickAndReadBack("m_ButtonWriteLogonFrame", "m_LogonFrame_CustomFrame = ABCD1234");
             Assert.Contains("m_LogonFrameType_Value_CustomFrame = HEX", Rig.Text("m_TextConfig"));
         }
     }
@@ -235,12 +235,8 @@ public class StandInTests
         {
             Rig.Open();
             Rig.SetText("m_TextLogonFrame", "CHANGED");
-            Rig.ClickAfterPoll("m_ButtonWriteLogonFrame");
-            Rig.Click("m_ButtonReadConfig");
-            Rig.WaitFor("m_TextConfig", "m_LogonFrame_CustomFrame = CHANGED");
-            Rig.ClickAfterPoll("m_ButtonFactoryReset");
-            Rig.Click("m_ButtonReadConfig");
-            Rig.WaitFor("m_TextConfig", "m_LogonFrame_CustomFrame = STANDIN-01");
+            Rig.ClickAndReadBack("m_ButtonWriteLogonFrame", "m_LogonFrame_CustomFrame = CHANGED");
+            Rig.ClickAndReadBack("m_ButtonFactoryReset", "m_LogonFrame_CustomFrame = STANDIN-01");
         }
     }
 
