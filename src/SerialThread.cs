@@ -21,7 +21,7 @@ public partial class SerialThread : IDisposable
     private Thread m_ThreadObject;
     private bool m_Started;
     private bool m_IsSendCMD;
-    private byte[] m_ArrayReceiveData;
+    private byte[] m_ArrayReceiveData = new byte[0];
     //2010/07
     private bool m_IsNeedHardwareTest;
 
@@ -49,6 +49,9 @@ public partial class SerialThread : IDisposable
 
     private void ReleaseManagedResources()
     {
+        Stop();
+        m_TimerDelay.Dispose();
+        m_SerialPort.Dispose();
     }
 
     public void SetParam(string PortName, int BaudRate, int ReadInterval, int DataBits, int ParityBitsIndex, int StopBitsIndex)
@@ -308,8 +311,8 @@ public partial class SerialThread : IDisposable
                 }
                 else
                 {
-                    // m_ArrayReceiveData must already hold data here. A first chunk with no header
-                    // comes before any assignment, so the buffer is still null at this point.
+                    // Before the first header m_ArrayReceiveData is empty, so a chunk with no header
+                    // is kept alone until a header turns up in it.
                     byte[] ArrayTempData = new byte[m_ArrayReceiveData.Length];
                     Array.Copy(m_ArrayReceiveData, 0, ArrayTempData, 0, ArrayTempData.Length);
                     m_ArrayReceiveData = new byte[ArrayTempData.Length + SourceBytes.Length];
@@ -318,97 +321,105 @@ public partial class SerialThread : IDisposable
                 }
                 #endregion 把shift收到的重抓
 
-                #region 將Data中的packet抓出
-                byte[] ArrayReceiveDataTemp = m_ArrayReceiveData;
-                TargetBytes = new byte[ArrayReceiveDataTemp.Length];
-                Array.Copy(ArrayReceiveDataTemp, 0, TargetBytes, 0, TargetBytes.Length);
-
-                ArrayReceiveDataTemp = m_ArrayReceiveData;
-                if (ArrayReceiveDataTemp.Length >= 8)
+                // After a split the rest can hold further whole frames, so each is taken in turn
+                // before this event ends.
+                bool IsSplit;
+                do
                 {
-                    int i = 4;
-                    int j = 6;
-                    if (i < ArrayReceiveDataTemp.Length - 3)
+                    IsSplit = false;
+                    #region 將Data中的packet抓出
+                    byte[] ArrayReceiveDataTemp = m_ArrayReceiveData;
+                    TargetBytes = new byte[ArrayReceiveDataTemp.Length];
+                    Array.Copy(ArrayReceiveDataTemp, 0, TargetBytes, 0, TargetBytes.Length);
+
+                    ArrayReceiveDataTemp = m_ArrayReceiveData;
+                    if (ArrayReceiveDataTemp.Length >= 8)
                     {
-                        // Walks i from 4, skipping the current frame's own header, with j kept at
-                        // i+2, so the test looks at the four bytes i..i+3 for the next 55 AA 55 AA
-                        // or AA 55 AA 55 header. For a 20-byte buffer the last start tried is 16.
-                        do
+                        int i = 4;
+                        int j = 6;
+                        if (i < ArrayReceiveDataTemp.Length - 3)
                         {
-                            if ((ArrayReceiveDataTemp[i] == 0x55) && (ArrayReceiveDataTemp[j - 1] == 0xAA) && (ArrayReceiveDataTemp[j] == 0x55) && (ArrayReceiveDataTemp[j + 1] == 0xAA) || (ArrayReceiveDataTemp[i] == 0xaa) && (ArrayReceiveDataTemp[j - 1] == 0x55) && (ArrayReceiveDataTemp[j] == 0xaa) && (ArrayReceiveDataTemp[j + 1] == 0x55))
+                            // Walks i from 4, skipping the current frame's own header, with j kept at
+                            // i+2, so the test looks at the four bytes i..i+3 for the next 55 AA 55 AA
+                            // or AA 55 AA 55 header. For a 20-byte buffer the last start tried is 16.
+                            do
                             {
-                                // The bytes before the next header form one frame, and the rest,
-                                // from i on, stays in m_ArrayReceiveData for the next event. If no
-                                // second header is found, TargetBytes keeps the whole buffer.
-                                TargetBytes = new byte[i];
-                                Array.Copy(ArrayReceiveDataTemp, 0, TargetBytes, 0, TargetBytes.Length);
-
-                                ArrayReceiveDataTemp = m_ArrayReceiveData;
-                                byte[] TempArrayFirstData = new byte[ArrayReceiveDataTemp.Length];
-                                Array.Copy(ArrayReceiveDataTemp, 0, TempArrayFirstData, 0, TempArrayFirstData.Length);
-
-                                byte[] TempArraySecondData = new byte[TempArrayFirstData.Length - i];
-                                m_ArrayReceiveData = TempArraySecondData;
-                                Array.Copy(TempArrayFirstData, i, TempArraySecondData, 0, TempArraySecondData.Length);
-                                break;
-                            }
-                            i++;
-                            j++;
-                        } while (i < m_ArrayReceiveData.Length - 3);
-                    }
-                }
-                #endregion 將Data中的packet抓出
-
-                if (TargetBytes.Length > 9)
-                {
-                    // Bytes 5 and 6 hold a big-endian payload length, and the frame adds 9 bytes
-                    // around it. With bytes 5 and 6 equal to 0x00 0x2A (42), the frame must be 51
-                    // bytes, the size that is parsed as a data item.
-                    if (TargetBytes.Length == (((TargetBytes[5] << 8) | TargetBytes[6]) + 9))
-                    {
-                        switch (TargetBytes[0])
-                        {
-                            case 0x55:
+                                if ((ArrayReceiveDataTemp[i] == 0x55) && (ArrayReceiveDataTemp[j - 1] == 0xAA) && (ArrayReceiveDataTemp[j] == 0x55) && (ArrayReceiveDataTemp[j + 1] == 0xAA) || (ArrayReceiveDataTemp[i] == 0xaa) && (ArrayReceiveDataTemp[j - 1] == 0x55) && (ArrayReceiveDataTemp[j] == 0xaa) && (ArrayReceiveDataTemp[j + 1] == 0x55))
                                 {
-                                    if (TargetBytes[1] == 0xAA && TargetBytes[2] == 0x55 && TargetBytes[3] == 0xAA)
+                                    // The bytes before the next header form one frame, and the rest,
+                                    // from i on, stays in m_ArrayReceiveData for the next pass. If no
+                                    // second header is found, TargetBytes keeps the whole buffer.
+                                    TargetBytes = new byte[i];
+                                    Array.Copy(ArrayReceiveDataTemp, 0, TargetBytes, 0, TargetBytes.Length);
+
+                                    ArrayReceiveDataTemp = m_ArrayReceiveData;
+                                    byte[] TempArrayFirstData = new byte[ArrayReceiveDataTemp.Length];
+                                    Array.Copy(ArrayReceiveDataTemp, 0, TempArrayFirstData, 0, TempArrayFirstData.Length);
+
+                                    byte[] TempArraySecondData = new byte[TempArrayFirstData.Length - i];
+                                    m_ArrayReceiveData = TempArraySecondData;
+                                    Array.Copy(TempArrayFirstData, i, TempArraySecondData, 0, TempArraySecondData.Length);
+                                    IsSplit = true;
+                                    break;
+                                }
+                                i++;
+                                j++;
+                            } while (i < m_ArrayReceiveData.Length - 3);
+                        }
+                    }
+                    #endregion 將Data中的packet抓出
+
+                    if (TargetBytes.Length > 9)
+                    {
+                        // Bytes 5 and 6 hold a big-endian payload length, and the frame adds 9 bytes
+                        // around it. With bytes 5 and 6 equal to 0x00 0x2A (42), the frame must be 51
+                        // bytes, the size that is parsed as a data item.
+                        if (TargetBytes.Length == (((TargetBytes[5] << 8) | TargetBytes[6]) + 9))
+                        {
+                            switch (TargetBytes[0])
+                            {
+                                case 0x55:
                                     {
-                                        // Only frames with the 55 AA 55 AA header pass the CRC
-                                        // check. Frames with the AA 55 AA 55 header go to the
-                                        // parent as replies without it.
-                                        if (ReadDataItem.CheckCRCData(TargetBytes) == true)
+                                        if (TargetBytes[1] == 0xAA && TargetBytes[2] == 0x55 && TargetBytes[3] == 0xAA)
                                         {
-                                            SendReceviedDataStr_ToParent(TargetBytes);
-                                            // Frames of 51 bytes are device data records, and any
-                                            // other valid length is passed on as a command reply.
-                                            if (TargetBytes.Length == 51)
+                                            // Only frames with the 55 AA 55 AA header pass the CRC
+                                            // check. Frames with the AA 55 AA 55 header go to the
+                                            // parent as replies without it.
+                                            if (ReadDataItem.CheckCRCData(TargetBytes) == true)
                                             {
-                                                ReadDataItem item = ReadDataItem.UpdateData(TargetBytes);
-                                                SendReceviedDataItem_ToParent(item);
-                                            }
-                                            else
-                                            {
-                                                SendReceviedData_CMD_ToParent(TargetBytes, true);
+                                                SendReceviedDataStr_ToParent(TargetBytes);
+                                                // Frames of 51 bytes are device data records, and any
+                                                // other valid length is passed on as a command reply.
+                                                if (TargetBytes.Length == 51)
+                                                {
+                                                    ReadDataItem item = ReadDataItem.UpdateData(TargetBytes);
+                                                    SendReceviedDataItem_ToParent(item);
+                                                }
+                                                else
+                                                {
+                                                    SendReceviedData_CMD_ToParent(TargetBytes, true);
+                                                }
                                             }
                                         }
                                     }
-                                }
-                                break;
-                            case 0xAA:
-                                {
-                                    if (TargetBytes[1] == 0x55 && TargetBytes[2] == 0xAA && TargetBytes[3] == 0x55)
+                                    break;
+                                case 0xAA:
                                     {
-                                        SendReceviedDataStr_ToParent(TargetBytes);
-                                        SendReceviedData_CMD_ToParent(TargetBytes, true);
+                                        if (TargetBytes[1] == 0x55 && TargetBytes[2] == 0xAA && TargetBytes[3] == 0x55)
+                                        {
+                                            SendReceviedDataStr_ToParent(TargetBytes);
+                                            SendReceviedData_CMD_ToParent(TargetBytes, true);
+                                        }
                                     }
-                                }
-                                break;
-                            default:
-                                {
-                                }
-                                break;
+                                    break;
+                                default:
+                                    {
+                                    }
+                                    break;
+                            }
                         }
                     }
-                }
+                } while (IsSplit == true);
             }
         }
     }
@@ -429,7 +440,10 @@ public partial class SerialThread : IDisposable
             if (SourceBytes.Length == 51)
             {
                 ReadDataItem item = ReadDataItem.UpdateData(SourceBytes);
-                SendReceviedDataItem_ToParent(item);
+                if (item != null)
+                {
+                    SendReceviedDataItem_ToParent(item);
+                }
             }
             else if (ReadDataItem.CheckCRCData(SourceBytes) == true)
             {

@@ -378,7 +378,7 @@ namespace DTUConfig
             m_ReDialledCount_GPRS1 = Convert.ToInt32(5);
             m_NetMode_Index_GPRS1 = 0;
 
-            m_AutoDialled_Value_GPRS1 = "Enabled";
+            m_AutoDialled_Value_GPRS1 = "Yes";
             m_NetMode_Value_GPRS1 = "Auto";
 
 
@@ -395,7 +395,7 @@ namespace DTUConfig
             m_ReDialledCount_GPRS2 = Convert.ToInt32(5);
             m_NetMode_Index_GPRS2 = 0;
 
-            m_AutoDialled_Value_GPRS2 = "Enabled";
+            m_AutoDialled_Value_GPRS2 = "Yes";
             m_NetMode_Value_GPRS2 = "Auto";
 
             /// <summary>

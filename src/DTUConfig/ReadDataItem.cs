@@ -271,9 +271,7 @@ namespace DTUConfig
                 7921, 
                 3960
             };
-            // These defaults are also what UpdateData returns for a rejected frame, so m_TypeID 2,
-            // m_CSQ 1 and the delay fields of 1 can come from either a failed parse or a device
-            // that reported those values.
+            // Defaults until a record is decoded; UpdateData returns null for a rejected frame.
             this.ReceiveNewDataFlag = false;
             DateTime now = DateTime.Now;
             this.m_Time = now;
@@ -315,21 +313,20 @@ namespace DTUConfig
             uint ReceiveDataItemLength = (uint)ReceiveDataItem.Length;
             byte[] tmpReceiveDataItem = new byte[ReceiveDataItemLength];
             Array.Copy(ReceiveDataItem, 0, tmpReceiveDataItem, 0, (int)ReceiveDataItemLength);
-            // The result object is created before validation so every early return hands back the
-            // defaults instead of null.
+            // Every early return hands back null, so a rejected frame is not taken for a report.
             ReadDataItem readDataItemData = new ReadDataItem();//创建一个本对象
             //数据长度不正确，
-            if (ReceiveDataItemLength != 51) return readDataItemData;
+            if (ReceiveDataItemLength != 51) return null;
             //读取指令不正确，
             if ((tmpReceiveDataItem[0] != 85) || (tmpReceiveDataItem[1] != 170) ||
                 (tmpReceiveDataItem[2] != 85) || (tmpReceiveDataItem[3] != 170))
             {
-                return readDataItemData;
+                return null;
             }
             //CRC不正确
             if (!CheckCRCData(tmpReceiveDataItem))
             {
-                return readDataItemData;
+                return null;
             }
             readDataItemData.m_TypeID = tmpReceiveDataItem[7];
             readDataItemData.m_Status_ReBoot = tmpReceiveDataItem[8];

@@ -122,16 +122,21 @@ public class DecodeTests
         Assert.Equal(0x1234, Item.m_HeartBeat_Send);
 
         Frame[49] ^= 0xFF;
-        Item = ReadDataItem.UpdateData(Frame);
-        Assert.Equal(2, Item.m_TypeID);
-        Assert.Equal(1, Item.m_CSQ);
+        Assert.Null(ReadDataItem.UpdateData(Frame));
+        Frame[49] ^= 0xFF;
+        Frame[0] = 0xAA;
+        Assert.Null(ReadDataItem.UpdateData(Frame));
+        Assert.Null(ReadDataItem.UpdateData(new byte[50]));
     }
+
+    //AA 55 AA 55 B1 状态包，长度 13，无 CRC
+    public static readonly byte[] StatusPacket = { 0xAA, 0x55, 0xAA, 0x55, 0xB1, 0x00, 0x0D, 0x01, 0x00, 0x01, 0x05, 0x17, 0x03, 10, 64, 12, 7, 0x00, 0x01, 0x02, 0x00, 0x00 };
 
     [Fact]
     public void StatusPacketIsDecodedAndOthersRejected()
     {
         DeviceStatusItem Status = new DeviceStatusItem();
-        byte[] Packet = { 0xAA, 0x55, 0xAA, 0x55, 0xB1, 0x00, 0x0D, 0x01, 0x00, 0x01, 0x05, 0x17, 0x03, 10, 64, 12, 7, 0x00, 0x01, 0x02, 0x00, 0x00 };
+        byte[] Packet = (byte[])StatusPacket.Clone();
 
         Assert.True(Status.LoadDataFromArrayData(Packet));
         Assert.Equal("sim2", Status.m_CurrentSIM_String);

@@ -14,10 +14,15 @@ public sealed class StandInRig : IDisposable
     private MainForm m_Form;
     private Thread m_UIThread;
 
-    public StandInRig()
+    public StandInRig() : this("\"EXEC:mono {1}\"")
+    {
+    }
+
+    //Device: socat 的另一端，{0} 为端口名，{1} 为替身
+    public StandInRig(String Device)
     {
         String StandIn = Path.Combine(Path.GetDirectoryName(new Uri(typeof(StandInRig).Assembly.CodeBase).LocalPath), "DtuStandIn.exe");
-        m_Socat = Process.Start(new ProcessStartInfo("socat", String.Format("PTY,link={0},raw,echo=0 \"EXEC:mono {1}\"", m_PortName, StandIn))
+        m_Socat = Process.Start(new ProcessStartInfo("socat", String.Format("PTY,link={0},raw,echo=0 " + Device, m_PortName, StandIn))
         {
             UseShellExecute = false
         });
@@ -109,6 +114,7 @@ public sealed class StandInRig : IDisposable
         m_Socat.Kill();
         m_Socat.WaitForExit();
         File.Delete(m_PortName);
+        File.Delete(m_PortName + "-device");
     }
 }
 
@@ -127,6 +133,31 @@ public class StandInTests
 
             Rig.Open();
             StandInRig.WaitUntil(() => Rig.Text("m_TextData") != Data, "a newer data record after reopening");
+        }
+    }
+
+    //设备一端由测试自己写入：先是帧尾（端口打开于一帧的中间），再是一次写入的两帧
+    [Fact]
+    public void FramesReadMidStreamOrTogetherAreAllShown()
+    {
+        using (StandInRig Rig = new StandInRig("PTY,link={0}-device,raw,echo=0"))
+        using (FileStream Device = new FileStream(Rig.m_PortName + "-device", FileMode.Open, FileAccess.Write))
+        {
+            Rig.SetText("m_ComboPort", Rig.m_PortName);
+            Rig.Click("m_ButtonOpen");
+            Rig.WaitFor("m_TextLog", "Send: 55 AA 55 AA 03");
+            byte[] Record = new byte[49];
+            new byte[] { 0x55, 0xAA, 0x55, 0xAA, 0x03, 0x00, 0x2A, 0x05 }.CopyTo(Record, 0);
+            Record = ReadDataItem.AddCRC_16_X25(Record, (ushort)Record.Length);
+            Device.Write(Record, 31, 20);
+            Device.Flush();
+            Thread.Sleep(500);
+
+            Device.Write(Record, 0, Record.Length);
+            Device.Write(DecodeTests.StatusPacket, 0, DecodeTests.StatusPacket.Length);
+            Device.Flush();
+            Rig.WaitFor("m_TextData", "m_TypeID = 5");
+            Rig.WaitFor("m_TextStatus", "m_SIMIP_String = 10.64.12.7");
         }
     }
 
