@@ -59,18 +59,10 @@ public sealed class StandInRig : IDisposable
         m_Form.Invoke(new Action(() => ((Button)Find(Name)).PerformClick()));
     }
 
-    //等下一个数据记录到达，使指令的回覆不与轮询的回覆同时到达
-    public void ClickAfterPoll(String Name)
-    {
-        int Records = Count(Text("m_TextLog"), "Receive: 55 AA 55 AA 03");
-        WaitUntil(() => Count(Text("m_TextLog"), "Receive: 55 AA 55 AA 03") > Records, "data record");
-        Click(Name);
-    }
-
     //写入（或其他改变参数的指令）后读回参数
     public void ClickAndReadBack(String Name, String Expected)
     {
-        ClickAfterPoll(Name);
+        Click(Name);
         Click("m_ButtonReadConfig");
         WaitFor("m_TextConfig", Expected);
     }
@@ -85,11 +77,6 @@ public sealed class StandInRig : IDisposable
     public void WaitFor(String Name, String Expected)
     {
         WaitUntil(() => Text(Name).Contains(Expected), Name + " showing " + Expected);
-    }
-
-    public static int Count(String Text, String Part)
-    {
-        return Text.Split(new[] { Part }, StringSplitOptions.None).Length - 1;
     }
 
     public static void WaitUntil(Func<bool> Condition, String What)
@@ -184,7 +171,7 @@ public class StandInTests
         using (StandInRig Rig = new StandInRig())
         {
             Rig.Open();
-            Rig.ClickAfterPoll("m_ButtonReadConfig");
+            Rig.Click("m_ButtonReadConfig");
             Rig.WaitFor("m_TextConfig", "m_APN_GPRS1 = CMNET");
             String Config = Rig.Text("m_TextConfig");
             Assert.Contains("m_BaudRate_Value_SerialPort1 = 9600", Config);
@@ -239,7 +226,7 @@ public class StandInTests
         using (StandInRig Rig = new StandInRig())
         {
             Rig.Open();
-            Rig.ClickAfterPoll("m_ButtonReadConfig");
+            Rig.Click("m_ButtonReadConfig");
             Rig.WaitFor("m_TextConfig", "m_StationMode_Value_DTU = TCP Server");
             Rig.Select("m_ComboStationMode", 1);
             Rig.ClickAndReadBack("m_ButtonWriteStationMode", "m_StationMode_Value_DTU = Client");
@@ -277,7 +264,7 @@ public class StandInTests
         using (StandInRig Rig = new StandInRig())
         {
             Rig.Open();
-            Rig.ClickAfterPoll("m_ButtonReadStatus");
+            Rig.Click("m_ButtonReadStatus");
             Rig.WaitFor("m_TextStatus", "m_SIMIP_String = 10.64.12.7");
             Assert.Contains("m_SignalValue_String = 23", Rig.Text("m_TextStatus"));
         }
@@ -293,7 +280,7 @@ public class StandInTests
         using (StandInRig Rig = new StandInRig())
         {
             Rig.Open();
-            Rig.ClickAfterPoll(Button);
+            Rig.Click(Button);
             Rig.WaitFor("m_TextLog", Answer);
         }
     }
