@@ -315,11 +315,9 @@ namespace DTUConfig
             m_DataBit_SerialPort1 = 8;
             m_StopBit_Index_SerialPort1 = 0;
             m_ParityBit_Index_SerialPort1 = 0;
-            // Convert.ToInt32 on an int literal returns it unchanged, so these are plain
-            // constants.
-            m_ScanInterval_SerialPort1 = Convert.ToInt32(1);
-            m_PackageReplyOverTime_SerialPort1 = Convert.ToInt32(1);
-            m_FrameLength_SerialPort1 = Convert.ToInt32(1024);
+            m_ScanInterval_SerialPort1 = 1;
+            m_PackageReplyOverTime_SerialPort1 = 1;
+            m_FrameLength_SerialPort1 = 1024;
 
             m_BaudRate_Value_SerialPort1 = "115200";
             m_StopBit_Value_SerialPort1 = "1";
@@ -331,9 +329,9 @@ namespace DTUConfig
             m_DataBit_SerialPort2 = 8;
             m_StopBit_Index_SerialPort2 = 0;
             m_ParityBit_Index_SerialPort2 = 0;
-            m_ScanInterval_SerialPort2 = Convert.ToInt32(1);
-            m_PackageReplyOverTime_SerialPort2 = Convert.ToInt32(1);
-            m_FrameLength_SerialPort2 = Convert.ToInt32(1024);
+            m_ScanInterval_SerialPort2 = 1;
+            m_PackageReplyOverTime_SerialPort2 = 1;
+            m_FrameLength_SerialPort2 = 1024;
 
             m_BaudRate_Value_SerialPort2 = "9600";
             m_StopBit_Value_SerialPort2 = "1";
@@ -373,9 +371,9 @@ namespace DTUConfig
             m_APN_GPRS1 = "";
             m_UserName_GPRS1 = "card";
             m_Password_GPRS1 = "card";
-            m_PPPHeartBeatInterval_GPRS1 = Convert.ToInt32(50);
-            m_ReDialledInterval_GPRS1 = Convert.ToInt32(0);
-            m_ReDialledCount_GPRS1 = Convert.ToInt32(5);
+            m_PPPHeartBeatInterval_GPRS1 = 50;
+            m_ReDialledInterval_GPRS1 = 0;
+            m_ReDialledCount_GPRS1 = 5;
             m_NetMode_Index_GPRS1 = 0;
 
             m_AutoDialled_Value_GPRS1 = "Yes";
@@ -390,9 +388,9 @@ namespace DTUConfig
             m_APN_GPRS2 = "";
             m_UserName_GPRS2 = "card";
             m_Password_GPRS2 = "card";
-            m_PPPHeartBeatInterval_GPRS2 = Convert.ToInt32(50);
-            m_ReDialledInterval_GPRS2 = Convert.ToInt32(0);
-            m_ReDialledCount_GPRS2 = Convert.ToInt32(5);
+            m_PPPHeartBeatInterval_GPRS2 = 50;
+            m_ReDialledInterval_GPRS2 = 0;
+            m_ReDialledCount_GPRS2 = 5;
             m_NetMode_Index_GPRS2 = 0;
 
             m_AutoDialled_Value_GPRS2 = "Yes";
@@ -403,9 +401,9 @@ namespace DTUConfig
             /// </summary>
             m_DeviceID_Platform = "";
             m_GateWayIP_Platform = "0.0.0.0";
-            m_GateWayPort_Platform = Convert.ToInt32(0);
+            m_GateWayPort_Platform = 0;
             m_ConnectType_Index_Platform = 0;
-            m_HeartBeatInterval_Platform = Convert.ToInt32(30);
+            m_HeartBeatInterval_Platform = 30;
             m_SMSCenterNumber_Platform = "8613800592500";
             m_SMSAlarmNumber_Platform = "";
 
@@ -417,11 +415,11 @@ namespace DTUConfig
             /// </summary>
             m_DTUDeviceID_GateWay = "00000000001";
             m_GateWayIP_GateWay = "203.0.113.31";
-            m_GateWayPort_GateWay = Convert.ToInt32(5017);
+            m_GateWayPort_GateWay = 5017;
             m_DomainName_GateWay = "";
-            m_ConnectType_Index_GateWay = Convert.ToInt32(0);
-            m_ReSendCountOfFailure_GateWay = Convert.ToInt32(1);
-            m_HeartBeatInterval_GateWay = Convert.ToInt32(60);
+            m_ConnectType_Index_GateWay = 0;
+            m_ReSendCountOfFailure_GateWay = 1;
+            m_HeartBeatInterval_GateWay = 60;
             m_DNS_IP1_GateWay = "8.8.8.8";
             m_DNS_IP2_GateWay = "8.8.8.8";
 
@@ -434,23 +432,23 @@ namespace DTUConfig
             /// <summary>
             /// Data Center Param
             /// </summary>
-            m_UserIP1_DataCenter = Convert.ToString("0.0.0.0");
-            m_UserPort1_DataCenter = Convert.ToInt32(0);
+            m_UserIP1_DataCenter = "0.0.0.0";
+            m_UserPort1_DataCenter = 0;
             m_DomainName1_DataCenter = "";
             m_BindingSerialPort_Index1_DataCenter = 0;
 
-            m_UserIP2_DataCenter = Convert.ToString("0.0.0.0");
-            m_UserPort2_DataCenter = Convert.ToInt32(0);
+            m_UserIP2_DataCenter = "0.0.0.0";
+            m_UserPort2_DataCenter = 0;
             m_DomainName2_DataCenter = "";
             m_BindingSerialPort_Index2_DataCenter = 0;
 
-            m_UserIP3_DataCenter = Convert.ToString("0.0.0.0");
-            m_UserPort3_DataCenter = Convert.ToInt32(0);
+            m_UserIP3_DataCenter = "0.0.0.0";
+            m_UserPort3_DataCenter = 0;
             m_DomainName3_DataCenter = "";
             m_BindingSerialPort_Index3_DataCenter = 0;
 
-            m_UserIP4_DataCenter = Convert.ToString("0.0.0.0");
-            m_UserPort4_DataCenter = Convert.ToInt32(0);
+            m_UserIP4_DataCenter = "0.0.0.0";
+            m_UserPort4_DataCenter = 0;
             m_DomainName4_DataCenter = "";
             m_BindingSerialPort_Index4_DataCenter = 0;
 
@@ -463,14 +461,14 @@ namespace DTUConfig
             /// <summary>
             /// MultiConnection Param
             /// </summary>
-            m_ReConnectInterval_Min_MultiConnection = Convert.ToInt32(60);
-            m_ReConnectInterval_Max_MultiConnection = Convert.ToInt32(60);
+            m_ReConnectInterval_Min_MultiConnection = 60;
+            m_ReConnectInterval_Max_MultiConnection = 60;
             // 78 is the one code that means "Concurrency", and the check below derives the text
             // from it. Any other default would show "Polling".
-            m_PollingMode_Index_DataCenter = Convert.ToInt32(78);
-            m_ServerPort_DataCenter = Convert.ToInt32(0);
+            m_PollingMode_Index_DataCenter = 78;
+            m_ServerPort_DataCenter = 0;
 
-            if (m_PollingMode_Index_DataCenter == Convert.ToInt32(78))
+            if (m_PollingMode_Index_DataCenter == 78)
             {
                 m_PollingMode_Value_DataCenter = "Concurrency";
             }
@@ -482,11 +480,11 @@ namespace DTUConfig
             /// <summary>
             /// Other Cenfig Param
             /// </summary>
-            m_LoginCount_OtherConfig = Convert.ToInt32(5);
+            m_LoginCount_OtherConfig = 5;
             // 0 here means Telnet enabled, which is why the value text below is "Enabled".
-            m_TelnetEnabled_Index_OtherConfig = Convert.ToInt32(0);
-            m_IsDebugMode_Index_OtherConfig = Convert.ToInt32(0);
-            m_LowPowerMode_Index_OtherConfig = Convert.ToInt32(1);
+            m_TelnetEnabled_Index_OtherConfig = 0;
+            m_IsDebugMode_Index_OtherConfig = 0;
+            m_LowPowerMode_Index_OtherConfig = 1;
 
             m_TelnetEnabled_Value_OtherConfig = "Enabled";
             m_IsDebugMode_Value_OtherConfig = "No";
@@ -518,8 +516,8 @@ namespace DTUConfig
             m_TrustNumberList_OtherConfig = "00000000";
             m_DeviceID_OtherConfig = "";
             m_NetworkIP_Network = "0.0.0.0";
-            m_NetworkPort_Network = Convert.ToInt32(0);
-            m_HeartBeatInterval_Network = Convert.ToInt32(30);
+            m_NetworkPort_Network = 0;
+            m_HeartBeatInterval_Network = 30;
 
             m_WorkMode_Value_OtherConfig = "";
 
@@ -535,9 +533,9 @@ namespace DTUConfig
             /// <summary>
             /// ICMP Config Param
             /// </summary>
-            m_HostIP_ICMP = Convert.ToString("0.0.0.0");
-            m_PacketLossCount_ICMP = Convert.ToInt32(3);
-            m_NetworkFreeInterval_ICMP = Convert.ToInt32(30);
+            m_HostIP_ICMP = "0.0.0.0";
+            m_PacketLossCount_ICMP = 3;
+            m_NetworkFreeInterval_ICMP = 30;
 
 
             /// <summary>
@@ -799,7 +797,7 @@ namespace DTUConfig
                         // records are still applied, and each failure adds its own line to MsgStr
                         // with the index reached.
                         m_IsNewData = false;
-                        MsgStr += String.Format("Convert Error!Error Index:{0}\r\n", ArrayIndex) + ex.Message.ToString() + Environment.NewLine;
+                        MsgStr += String.Format("Convert Error!Error Index:{0}\r\n", ArrayIndex) + ex.Message + Environment.NewLine;
                     }
                 }
 
@@ -2290,7 +2288,7 @@ namespace DTUConfig
 
                     // Only the exact code 78 gives "Concurrency"; every other code, including 0,
                     // gives "Polling".
-                    if (m_PollingMode_Index_DataCenter == Convert.ToInt32(78))
+                    if (m_PollingMode_Index_DataCenter == 78)
                     {
                         m_PollingMode_Value_DataCenter = "Concurrency";
                     }
@@ -3105,7 +3103,7 @@ namespace DTUConfig
                     // rolled back. The flag is false, and the message carries the index where
                     // reading stopped.
                     m_IsNewData = false;
-                    MsgStr = String.Format("Convert Error!Error Index{0}", ArrayIndex) + ex.Message.ToString();
+                    MsgStr = String.Format("Convert Error!Error Index{0}", ArrayIndex) + ex.Message;
                     return false;
                 }
             }
@@ -3797,7 +3795,7 @@ namespace DTUConfig
                             // "Polling".
                             m_PollingMode_Index_DataCenter = GetIntValueFrom_ArrayData(DataArray);
 
-                            if (m_PollingMode_Index_DataCenter == Convert.ToInt32(78))
+                            if (m_PollingMode_Index_DataCenter == 78)
                             {
                                 m_PollingMode_Value_DataCenter = "Concurrency";
                             }
