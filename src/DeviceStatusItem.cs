@@ -81,16 +81,13 @@ public class DeviceStatusItem : IDisposable
     public bool LoadDataFromArrayData(byte[] ReceiveDataItem)
     {
         //根据字节数组载入状态数据
-        byte[] ReceiveData;
-        UInt32 uDataSize;
-
-        uDataSize = (UInt32)ReceiveDataItem.Length;
-        ReceiveData = new byte[uDataSize];
+        int DataSize = ReceiveDataItem.Length;
+        byte[] ReceiveData = new byte[DataSize];
         // Decoding reads only this copy of the caller's array.
-        Array.Copy(ReceiveDataItem, 0, ReceiveData, 0, (int)uDataSize);
+        Array.Copy(ReceiveDataItem, 0, ReceiveData, 0, DataSize);
         // Only a 22-byte packet is decoded. Any other length, including an empty array, returns
         // false without touching the fields, and a null array throws here.
-        if (uDataSize == 22) //485状态包长度为22字节，其中状态信息为15字节
+        if (DataSize == 22) //485状态包长度为22字节，其中状态信息为15字节
         {
             //判断状态包头是否为AA55AA55
             if ((ReceiveData[0] == 0xAA) && (ReceiveData[1] == 0x55) && (ReceiveData[2] == 0xAA) && (ReceiveData[3] == 0x55))
@@ -104,7 +101,7 @@ public class DeviceStatusItem : IDisposable
                 m_SignalValue_Int = ReceiveData[11];
                 m_NetFormat_Int = ReceiveData[12];
 
-                m_SIMIP_String = string.Format("{0}.{1}.{2}.{3}", (int)ReceiveData[13], (int)ReceiveData[14], (int)ReceiveData[15], (int)ReceiveData[16]);
+                m_SIMIP_String = string.Format("{0}.{1}.{2}.{3}", ReceiveData[13], ReceiveData[14], ReceiveData[15], ReceiveData[16]);
                 m_GateWayStatus_Int = ReceiveData[17];
                 m_CenterStatus1_Int = ReceiveData[18];
                 m_CenterStatus2_Int = ReceiveData[19];
@@ -139,27 +136,25 @@ public class DeviceStatusItem : IDisposable
                     m_ModuleStatus_String = "Failure";
                 }
 
-                int iTmpData1 = m_ModuleTypeContent_Int;
                 // A zero module type shows as an empty string rather than "0".
-                if (iTmpData1 == 0x00)
+                if (m_ModuleTypeContent_Int == 0x00)
                 {
                     m_ModuleTypeContent_String = "";
                 }
                 else
                 {
-                    m_ModuleTypeContent_String = string.Format("{0}", iTmpData1);
+                    m_ModuleTypeContent_String = string.Format("{0}", m_ModuleTypeContent_Int);
                 }
 
                 m_SignalValue_String = string.Format("{0}", m_SignalValue_Int);
-                int iTmpData2 = m_NetFormat_Int;
                 // Only code 3 gets a label. Any other network type is shown as its raw number.
-                if (iTmpData2 == 0x03)
+                if (m_NetFormat_Int == 0x03)
                 {
                     m_NetFormat_String = "Unknow";
                 }
                 else
                 {
-                    m_NetFormat_String = string.Format("{0}", iTmpData2);
+                    m_NetFormat_String = string.Format("{0}", m_NetFormat_Int);
                 }
 
                 // Only 1 and 2 have their own text. Every other value, including 0, shows as "OK".

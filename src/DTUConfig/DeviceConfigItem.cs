@@ -705,7 +705,7 @@ namespace DTUConfig
             Int32 ArrayIndex = 0;
             // A null array throws NullReferenceException here, outside any try block, and reaches
             // the caller.
-            UInt32 Length = (UInt32)ReceiveDataItem.Length;
+            Int32 Length = ReceiveDataItem.Length;
 
             Byte[] CopyData = new Byte[Length];
 
@@ -760,12 +760,7 @@ namespace DTUConfig
 
                         // The record length is big-endian, from 0 to 65535; bytes 0x01 0x02 give
                         // 258.
-                        Int32 DataLength = 0;
-                        DataLength = DataLength_High;
-                        DataLength = DataLength << 8;
-                        DataLength = DataLength | DataLength_Low;
-
-                        Int32 Length2 = DataLength;
+                        Int32 DataLength = GetIntValueFrom_uint8_t(DataLength_High, DataLength_Low);
 
 
                         // The record is decoded only when its last data byte, at ArrayIndex +
@@ -778,7 +773,7 @@ namespace DTUConfig
 
 
                             int j = 0;
-                            while (j < Length2)
+                            while (j < DataLength)
                             {
                                 DataArray[j] = CopyData[ArrayIndex];
                                 ArrayIndex += 1;
@@ -829,7 +824,7 @@ namespace DTUConfig
 
             // A null array throws NullReferenceException here, outside the try block, and reaches
             // the caller.
-            UInt32 Length = (UInt32)ReceiveDataItem.Length;
+            Int32 Length = ReceiveDataItem.Length;
 
             Byte[] CopyData = new Byte[Length];
 
@@ -3998,8 +3993,7 @@ namespace DTUConfig
             if (ArrayLength < 5)
             {
                 i = 0;
-                int Count = ArrayLength;
-                if (0 < Count)
+                if (0 < ArrayLength)
                 {
                     do
                     {
@@ -4007,7 +4001,7 @@ namespace DTUConfig
                         // ends up the most significant.
                         Temp = DataArray[i] | (Temp << 8);
                         i++;
-                    } while (i < Count);
+                    } while (i < ArrayLength);
                 }
             }
             else
@@ -4021,20 +4015,13 @@ namespace DTUConfig
         public int GetIntValueFrom_uint8_t(Byte DataHigh)
         {
             // A single byte, 0 to 255.
-            int Temp = DataHigh;
-            return Temp;
+            return DataHigh;
         }
 
         public int GetIntValueFrom_uint8_t(Byte DataHigh, Byte DataLow)
         {
             // Big-endian pair, 0 to 65535: 0x13 0x99 gives 5017.
-            int Temp = DataHigh;
-
-            Temp = Temp << 8;
-
-            Temp = Temp | DataLow;
-
-            return Temp;
+            return (DataHigh << 8) | DataLow;
         }
 
         //ASCII数字转换: "60" (0x36 0x30) 为 60

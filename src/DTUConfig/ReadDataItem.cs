@@ -273,8 +273,7 @@ namespace DTUConfig
             };
             // Defaults until a record is decoded; UpdateData returns null for a rejected frame.
             this.ReceiveNewDataFlag = false;
-            DateTime now = DateTime.Now;
-            this.m_Time = now;
+            this.m_Time = DateTime.Now;
             this.m_TypeID = 2;
             this.m_Status_ReBoot = 0;
             this.m_Status_SelfCheck = 0;
@@ -310,9 +309,9 @@ namespace DTUConfig
         {
             // A null argument throws here. An empty or short array fails the length check below,
             // so no index read can go out of range.
-            uint ReceiveDataItemLength = (uint)ReceiveDataItem.Length;
+            int ReceiveDataItemLength = ReceiveDataItem.Length;
             byte[] tmpReceiveDataItem = new byte[ReceiveDataItemLength];
-            Array.Copy(ReceiveDataItem, 0, tmpReceiveDataItem, 0, (int)ReceiveDataItemLength);
+            Array.Copy(ReceiveDataItem, 0, tmpReceiveDataItem, 0, ReceiveDataItemLength);
             // Every early return hands back null, so a rejected frame is not taken for a report.
             ReadDataItem readDataItemData = new ReadDataItem();//创建一个本对象
             //数据长度不正确，
@@ -622,7 +621,7 @@ namespace DTUConfig
                 Array.Clear(SendDataArray, 7, SendDataArray.Length - 7);
             }
             //添加CRC校验，然后返回发送数据
-            return AddCRC_16_X25(SendDataArray, (ushort)(SendDataArray.Length)); ;
+            return AddCRC_16_X25(SendDataArray, (ushort)(SendDataArray.Length));
         }
         //获取指令-配置GPRS
         public static byte[] GetCMD_SetGPRS(int GPRSIndex, byte[] ArrayDialingNumber, byte[] ArrayAPN, byte[] ArrayUserName, byte[] ArrayPassword)
@@ -885,11 +884,9 @@ namespace DTUConfig
         #region 字符串校验和，再求非+1，返回新数据集,输入数据，字节长度，输出数据，输出字节长度
         public static byte[] AddCRC_16_X25(byte[] ArrayData, ushort ArrayLength)
         {
-            ushort fcs = 0xFFFF;
-            int DataCount0 = ArrayData.Length;
-            byte[] NewDataArray = new byte[DataCount0 + 2];
-            Array.Copy(ArrayData, 0, NewDataArray, 0, DataCount0);
-            fcs = CalculatePPPfcs16(0xFFFF, ArrayData, ArrayLength);
+            byte[] NewDataArray = new byte[ArrayData.Length + 2];
+            Array.Copy(ArrayData, 0, NewDataArray, 0, ArrayData.Length);
+            ushort fcs = CalculatePPPfcs16(0xFFFF, ArrayData, ArrayLength);
             // X.25 complements the final register. Without this step the device would see a
             // different checksum.
             fcs = (ushort)~fcs;
