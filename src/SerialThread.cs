@@ -313,8 +313,7 @@ public partial class SerialThread : IDisposable
                 {
                     // Before the first header m_ArrayReceiveData is empty, so a chunk with no header
                     // is kept alone until a header turns up in it.
-                    byte[] ArrayTempData = new byte[m_ArrayReceiveData.Length];
-                    Array.Copy(m_ArrayReceiveData, 0, ArrayTempData, 0, ArrayTempData.Length);
+                    byte[] ArrayTempData = m_ArrayReceiveData;
                     m_ArrayReceiveData = new byte[ArrayTempData.Length + SourceBytes.Length];
                     Array.Copy(ArrayTempData, 0, m_ArrayReceiveData, 0, ArrayTempData.Length);
                     Array.Copy(SourceBytes, 0, m_ArrayReceiveData, ArrayTempData.Length, SourceBytes.Length);
@@ -332,7 +331,6 @@ public partial class SerialThread : IDisposable
                     TargetBytes = new byte[ArrayReceiveDataTemp.Length];
                     Array.Copy(ArrayReceiveDataTemp, 0, TargetBytes, 0, TargetBytes.Length);
 
-                    ArrayReceiveDataTemp = m_ArrayReceiveData;
                     if (ArrayReceiveDataTemp.Length >= 8)
                     {
                         int i = 4;
@@ -352,13 +350,9 @@ public partial class SerialThread : IDisposable
                                     TargetBytes = new byte[i];
                                     Array.Copy(ArrayReceiveDataTemp, 0, TargetBytes, 0, TargetBytes.Length);
 
-                                    ArrayReceiveDataTemp = m_ArrayReceiveData;
-                                    byte[] TempArrayFirstData = new byte[ArrayReceiveDataTemp.Length];
-                                    Array.Copy(ArrayReceiveDataTemp, 0, TempArrayFirstData, 0, TempArrayFirstData.Length);
-
-                                    byte[] TempArraySecondData = new byte[TempArrayFirstData.Length - i];
+                                    byte[] TempArraySecondData = new byte[ArrayReceiveDataTemp.Length - i];
                                     m_ArrayReceiveData = TempArraySecondData;
-                                    Array.Copy(TempArrayFirstData, i, TempArraySecondData, 0, TempArraySecondData.Length);
+                                    Array.Copy(ArrayReceiveDataTemp, i, TempArraySecondData, 0, TempArraySecondData.Length);
                                     IsSplit = true;
                                     break;
                                 }
