@@ -859,9 +859,9 @@ namespace DTUConfig
                 try
                 {
                     // Every field takes one record: 2 address bytes (High, Low) that are read but
-                    // never checked, then 2 length bytes (B0, B1) combined into TempValue, then
+                    // never checked, then 2 length bytes (B0, B1) combined into DataLength, then
                     // the value. Number fields use a width fixed by this code: 1 byte (B2), or 2
-                    // bytes big-endian (B2, B3). Text fields take TempValue bytes.
+                    // bytes big-endian (B2, B3). Text fields take DataLength bytes.
                     Byte Data65_High = 0;
                     Byte Data65_Low = 0;
 
@@ -872,7 +872,7 @@ namespace DTUConfig
 
 
 
-                    Int32 TempValue = 0;
+                    Int32 DataLength = 0;
 
                     /// <summary>
                     /// 65 串行端口1的波特率
@@ -890,7 +890,7 @@ namespace DTUConfig
                     ArrayIndex = 12;
                     Data65_B3 = CopyData[12];
                     ArrayIndex = 13;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B2, Data65_B3);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B2, Data65_B3);
 
                     m_BaudRate_Index_SerialPort1 = GetIntValueFrom_uint8_t(Data65_B2, Data65_B3);
                     m_BaudRate_Value_SerialPort1 = LoadBaudRate(m_BaudRate_Index_SerialPort1);
@@ -906,7 +906,7 @@ namespace DTUConfig
                     ArrayIndex = 17;
                     Data65_B2 = CopyData[17];
                     ArrayIndex = 18;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     // A one-byte value makes this record 5 bytes long, bytes 13 to 17.
                     m_DataBit_SerialPort1 = GetIntValueFrom_uint8_t(Data65_B2);
 
@@ -920,7 +920,7 @@ namespace DTUConfig
                     ArrayIndex = 22;
                     Data65_B2 = CopyData[22];
                     ArrayIndex = 23;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_StopBit_Index_SerialPort1 = GetIntValueFrom_uint8_t(Data65_B2);
                     m_StopBit_Value_SerialPort1 = LoadStopBit(m_StopBit_Index_SerialPort1);
 
@@ -935,7 +935,7 @@ namespace DTUConfig
                     ArrayIndex = 27;
                     Data65_B2 = CopyData[27];
                     ArrayIndex = 28;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_ParityBit_Index_SerialPort1 = GetIntValueFrom_uint8_t(Data65_B2);
                     m_ParityBit_Value_SerialPort1 = LoadParityBit(m_ParityBit_Index_SerialPort1);
 
@@ -951,7 +951,7 @@ namespace DTUConfig
                     ArrayIndex = 33;
                     Data65_B3 = CopyData[33];
                     ArrayIndex = 34;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     // A two-byte value makes this record 6 bytes long, so the next record starts
                     // at byte 34.
                     m_ScanInterval_SerialPort1 = GetIntValueFrom_uint8_t(Data65_B2, Data65_B3);
@@ -967,7 +967,7 @@ namespace DTUConfig
                     ArrayIndex = 38;
                     Data65_B2 = CopyData[38];
                     ArrayIndex = 39;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_PackageReplyOverTime_SerialPort1 = GetIntValueFrom_uint8_t(Data65_B2);
 
                     Data65_High = CopyData[39];
@@ -982,7 +982,7 @@ namespace DTUConfig
                     ArrayIndex = 44;
                     Data65_B3 = CopyData[44];
                     ArrayIndex = 45;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     // Frame length is big-endian over bytes 43 and 44, so 0x04 0x00 gives 1024,
                     // the factory value.
                     m_FrameLength_SerialPort1 = GetIntValueFrom_uint8_t(Data65_B2, Data65_B3);
@@ -1000,7 +1000,7 @@ namespace DTUConfig
                     ArrayIndex = 50;
                     Data65_B3 = CopyData[50];
                     ArrayIndex = 51;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     // Serial port 2 starts at byte 45, with the same record shapes as port 1 in
                     // the same order.
                     m_BaudRate_Index_SerialPort2 = GetIntValueFrom_uint8_t(Data65_B2, Data65_B3);
@@ -1017,7 +1017,7 @@ namespace DTUConfig
                     ArrayIndex = 55;
                     Data65_B2 = CopyData[55];
                     ArrayIndex = 56;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_DataBit_SerialPort2 = GetIntValueFrom_uint8_t(Data65_B2);
 
                     Data65_High = CopyData[56];
@@ -1030,7 +1030,7 @@ namespace DTUConfig
                     ArrayIndex = 60;
                     Data65_B2 = CopyData[60];
                     ArrayIndex = 61;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_StopBit_Index_SerialPort2 = GetIntValueFrom_uint8_t(Data65_B2);
                     m_StopBit_Value_SerialPort2 = LoadStopBit(m_StopBit_Index_SerialPort2);
 
@@ -1045,7 +1045,7 @@ namespace DTUConfig
                     ArrayIndex = 65;
                     Data65_B2 = CopyData[65];
                     ArrayIndex = 66;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_ParityBit_Index_SerialPort2 = GetIntValueFrom_uint8_t(Data65_B2);
                     m_ParityBit_Value_SerialPort2 = LoadParityBit(m_ParityBit_Index_SerialPort2);
 
@@ -1062,7 +1062,7 @@ namespace DTUConfig
                     ArrayIndex = 71;
                     Data65_B3 = CopyData[71];
                     ArrayIndex = 72;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_ScanInterval_SerialPort2 = GetIntValueFrom_uint8_t(Data65_B2, Data65_B3);
 
 
@@ -1076,7 +1076,7 @@ namespace DTUConfig
                     ArrayIndex = 76;
                     Data65_B2 = CopyData[76];
                     ArrayIndex = 77;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_PackageReplyOverTime_SerialPort2 = GetIntValueFrom_uint8_t(Data65_B2);
 
 
@@ -1092,7 +1092,7 @@ namespace DTUConfig
                     ArrayIndex = 82;
                     Data65_B3 = CopyData[82];
                     ArrayIndex = 83;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_FrameLength_SerialPort2 = GetIntValueFrom_uint8_t(Data65_B2, Data65_B3);
 
 
@@ -1106,7 +1106,7 @@ namespace DTUConfig
                     ArrayIndex = 87;
                     Data65_B2 = CopyData[87];
                     ArrayIndex = 88;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_ConnectPlatform_Index_DTU = GetIntValueFrom_uint8_t(Data65_B2);
 
 
@@ -1120,7 +1120,7 @@ namespace DTUConfig
                     ArrayIndex = 92;
                     Data65_B2 = CopyData[92];
                     ArrayIndex = 93;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_ConnectType_Index_DTU = GetIntValueFrom_uint8_t(Data65_B2);
 
 
@@ -1134,7 +1134,7 @@ namespace DTUConfig
                     ArrayIndex = 97;
                     Data65_B2 = CopyData[97];
                     ArrayIndex = 98;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_TelephoneActivate_Index_DTU = GetIntValueFrom_uint8_t(Data65_B2);
 
 
@@ -1148,7 +1148,7 @@ namespace DTUConfig
                     ArrayIndex = 102;
                     Data65_B2 = CopyData[102];
                     ArrayIndex = 103;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_SMSActivate_Index_DTU = GetIntValueFrom_uint8_t(Data65_B2);
 
 
@@ -1163,7 +1163,7 @@ namespace DTUConfig
                     ArrayIndex = 107;
                     Data65_B2 = CopyData[107];
                     ArrayIndex = 108;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_LocalDataActivate_Index_DTU = GetIntValueFrom_uint8_t(Data65_B2);
 
 
@@ -1180,7 +1180,7 @@ namespace DTUConfig
                     ArrayIndex = 113;
                     Data65_B3 = CopyData[113];
                     ArrayIndex = 114;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_ActivateTimerInterval_DTU = GetIntValueFrom_uint8_t(Data65_B2, Data65_B3);
 
 
@@ -1194,7 +1194,7 @@ namespace DTUConfig
                     ArrayIndex = 118;
                     Data65_B2 = CopyData[118];
                     ArrayIndex = 119;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_OfflineTimerInterval_DTU = GetIntValueFrom_uint8_t(Data65_B2);
 
 
@@ -1208,7 +1208,7 @@ namespace DTUConfig
                     ArrayIndex = 123;
                     Data65_B2 = CopyData[123];
                     ArrayIndex = 124;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_SeparateFlow_Index_DTU = GetIntValueFrom_uint8_t(Data65_B2);
 
                     Data65_High = CopyData[124];
@@ -1221,7 +1221,7 @@ namespace DTUConfig
                     ArrayIndex = 128;
                     Data65_B2 = CopyData[128];
                     ArrayIndex = 129;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_LinkType_Index_DTU = GetIntValueFrom_uint8_t(Data65_B2);
 
 
@@ -1235,7 +1235,7 @@ namespace DTUConfig
                     ArrayIndex = 133;
                     Data65_B2 = CopyData[133];
                     ArrayIndex = 134;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_DTUConfigModeType_Index_DTU = GetIntValueFrom_uint8_t(Data65_B2);
 
 
@@ -1341,7 +1341,7 @@ namespace DTUConfig
                     ArrayIndex = 138;
                     Data65_B2 = CopyData[138];
                     ArrayIndex = 139;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_AutoDialled_Index_GPRS1 = GetIntValueFrom_uint8_t(Data65_B2);
 
                     /// 67 拨号服务器GPRS1的启用自动连接 End
@@ -1360,22 +1360,22 @@ namespace DTUConfig
                     // strings before it, so the offset is advanced step by step instead of being
                     // fixed. A dialing number of 11 bytes moves every later field 11 bytes further
                     // on.
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_UserIPByte_1 = new Byte[TempValue];
+                    Byte[] m_DialingNumberByte_1 = new Byte[DataLength];
                     int k = 0;
 
                     // If the declared length runs past the end of the array, reading CopyData
                     // throws IndexOutOfRangeException, and the catch returns false with the index
                     // reached. A length of 0 gives an empty array.
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
-                        m_UserIPByte_1[k] = CopyData[ArrayIndex];
+                        m_DialingNumberByte_1[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
                         k++;
                     }
 
-                    m_DialingNumber_GPRS1 = GetStringValueFrom_ArrayData(m_UserIPByte_1);
+                    m_DialingNumber_GPRS1 = GetStringValueFrom_ArrayData(m_DialingNumberByte_1);
                     /// 67 拨号服务器GPRS1的拨号号码 End
 
                     /// 67 拨号服务器GPRS1的拨号号码 APN Start
@@ -1388,19 +1388,19 @@ namespace DTUConfig
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
 
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_UserIPByte_APN = new Byte[TempValue];
+                    Byte[] m_APNByte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
-                        m_UserIPByte_APN[k] = CopyData[ArrayIndex];
+                        m_APNByte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
                         k++;
                     }
 
-                    m_APN_GPRS1 = GetStringValueFrom_ArrayData(m_UserIPByte_APN);
+                    m_APN_GPRS1 = GetStringValueFrom_ArrayData(m_APNByte);
                     /// 67 拨号服务器GPRS1的拨号号码 APN End
 
                     /// 67 拨号服务器GPRS1的拨号用户名 Start
@@ -1413,12 +1413,12 @@ namespace DTUConfig
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
 
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_UserNameByte = new Byte[TempValue];
+                    Byte[] m_UserNameByte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_UserNameByte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -1438,12 +1438,12 @@ namespace DTUConfig
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
 
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_PasswordByte_Gprs1 = new Byte[TempValue];
+                    Byte[] m_PasswordByte_Gprs1 = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_PasswordByte_Gprs1[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -1469,7 +1469,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B3 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
                     // Big-endian over B2 and B3: bytes 0x00 0x32 give 50, the factory default.
                     m_PPPHeartBeatInterval_GPRS1 = GetIntValueFrom_uint8_t(Data65_B2, Data65_B3);
@@ -1490,7 +1490,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B3 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
                     m_ReDialledInterval_GPRS1 = GetIntValueFrom_uint8_t(Data65_B2, Data65_B3);
 
@@ -1508,7 +1508,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B2 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
                     // A single byte, so the redial count read here is at most 255.
                     m_ReDialledCount_GPRS1 = GetIntValueFrom_uint8_t(Data65_B2);
@@ -1526,7 +1526,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B2 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
                     // The record just read is not stored. This switch labels the GPRS1 auto-dial
                     // index read earlier, and the GPRS1 network mode is taken from a record near
@@ -1556,7 +1556,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B2 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_AutoDialled_Index_GPRS2 = GetIntValueFrom_uint8_t(Data65_B2);
 
                     /// 67 拨号服务器GPRS2的启用自动连接 End
@@ -1570,11 +1570,11 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
-                    Byte[] m_DialingNumberByte_2 = new Byte[TempValue];
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    Byte[] m_DialingNumberByte_2 = new Byte[DataLength];
 
                     k = 0;
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_DialingNumberByte_2[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -1595,19 +1595,19 @@ namespace DTUConfig
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
 
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_UserIPByte_APN_2 = new Byte[TempValue];
+                    Byte[] m_APNByte_2 = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
-                        m_UserIPByte_APN_2[k] = CopyData[ArrayIndex];
+                        m_APNByte_2[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
                         k++;
                     }
 
-                    m_APN_GPRS2 = GetStringValueFrom_ArrayData(m_UserIPByte_APN_2);
+                    m_APN_GPRS2 = GetStringValueFrom_ArrayData(m_APNByte_2);
                     /// 67 拨号服务器GPRS2的拨号号码 APN End
 
                     /// 67 拨号服务器GPRS2的拨号用户名 Start
@@ -1619,11 +1619,11 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
-                    Byte[] m_UserNameByte_2 = new Byte[TempValue];
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    Byte[] m_UserNameByte_2 = new Byte[DataLength];
 
                     k = 0;
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_UserNameByte_2[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -1643,12 +1643,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_PasswordByte_Gprs2 = new Byte[TempValue];
+                    Byte[] m_PasswordByte_Gprs2 = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_PasswordByte_Gprs2[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -1673,7 +1673,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B3 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
                     m_PPPHeartBeatInterval_GPRS2 = GetIntValueFrom_uint8_t(Data65_B2, Data65_B3);
 
@@ -1693,7 +1693,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B3 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
                     m_ReDialledInterval_GPRS2 = GetIntValueFrom_uint8_t(Data65_B2, Data65_B3);
 
@@ -1711,7 +1711,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B2 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
                     m_ReDialledCount_GPRS2 = GetIntValueFrom_uint8_t(Data65_B2);
                     ///End 允许重新拨号的次数
@@ -1727,7 +1727,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B2 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
                     // As for GPRS1, the bytes just read are not stored. This switch labels the
                     // GPRS2 auto-dial index, and the GPRS2 network mode comes from a record near
@@ -1758,7 +1758,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B3 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
                     m_HeartBeatInterval_Platform = GetIntValueFrom_uint8_t(Data65_B2, Data65_B3);
 
@@ -1771,12 +1771,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_SMSCenterNumberByte = new Byte[TempValue];
+                    Byte[] m_SMSCenterNumberByte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_SMSCenterNumberByte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -1794,12 +1794,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_DTUDeviceIDByte = new Byte[TempValue];
+                    Byte[] m_DTUDeviceIDByte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_DTUDeviceIDByte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -1817,12 +1817,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_GateWayIPByte = new Byte[TempValue];
+                    Byte[] m_GateWayIPByte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_GateWayIPByte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -1842,12 +1842,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_DomainNameByte = new Byte[TempValue];
+                    Byte[] m_DomainNameByte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_DomainNameByte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -1867,7 +1867,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B2 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_ConnectType_Index_GateWay = GetIntValueFrom_uint8_t(Data65_B2);
 
                     // These three 5-byte records are stepped over without storing anything. The
@@ -1917,7 +1917,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B2 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_ReSendCountOfFailure_GateWay = GetIntValueFrom_uint8_t(Data65_B2);
 
                     ///GateWay 心跳间隔
@@ -1933,7 +1933,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B3 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_HeartBeatInterval_GateWay = GetIntValueFrom_uint8_t(Data65_B2, Data65_B3);
 
                     Data65_High = CopyData[ArrayIndex];
@@ -1956,12 +1956,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_DNSIP1Byte = new Byte[TempValue];
+                    Byte[] m_DNSIP1Byte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_DNSIP1Byte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -1981,12 +1981,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_DNSIP2Byte = new Byte[TempValue];
+                    Byte[] m_DNSIP2Byte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_DNSIP2Byte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -2045,12 +2045,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_UserIP1Byte = new Byte[TempValue];
+                    Byte[] m_UserIP1Byte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_UserIP1Byte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -2070,12 +2070,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_DomainName1Byte = new Byte[TempValue];
+                    Byte[] m_DomainName1Byte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_DomainName1Byte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -2093,12 +2093,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_UserIP2Byte = new Byte[TempValue];
+                    Byte[] m_UserIP2Byte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_UserIP2Byte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -2116,12 +2116,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_DomainName2Byte = new Byte[TempValue];
+                    Byte[] m_DomainName2Byte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_DomainName2Byte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -2139,12 +2139,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_UserIP3Byte = new Byte[TempValue];
+                    Byte[] m_UserIP3Byte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_UserIP3Byte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -2162,12 +2162,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_DomainName3Byte = new Byte[TempValue];
+                    Byte[] m_DomainName3Byte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_DomainName3Byte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -2185,12 +2185,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_UserIP4Byte = new Byte[TempValue];
+                    Byte[] m_UserIP4Byte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_UserIP4Byte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -2208,12 +2208,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_DomainName4Byte = new Byte[TempValue];
+                    Byte[] m_DomainName4Byte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_DomainName4Byte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -2235,7 +2235,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B3 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     // These two bytes go through GetIntValueFrom_ASCII, not the big-endian decoder
                     // used for the other two-byte intervals.
                     m_ReConnectInterval_Min_MultiConnection = GetIntValueFrom_ASCII(Data65_B2, Data65_B3);
@@ -2253,7 +2253,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B3 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_ReConnectInterval_Max_MultiConnection = GetIntValueFrom_ASCII(Data65_B2, Data65_B3);
 
                     ///Data Center 轮询模式
@@ -2267,7 +2267,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B2 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_PollingMode_Index_DataCenter = GetIntValueFrom_uint8_t(Data65_B2);
 
                     // Only the 4 header bytes of this record are consumed here and no value bytes
@@ -2303,7 +2303,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B2 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_LoginCount_OtherConfig = GetIntValueFrom_uint8_t(Data65_B2);
 
                     ///Other Config Telnet
@@ -2317,7 +2317,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B2 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_TelnetEnabled_Index_OtherConfig = GetIntValueFrom_uint8_t(Data65_B2);
 
                     ///Other Config 调试模式
@@ -2331,7 +2331,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B2 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_IsDebugMode_Index_OtherConfig = GetIntValueFrom_uint8_t(Data65_B2);
 
                     ///Other Config 低功耗模式
@@ -2345,7 +2345,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B2 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_LowPowerMode_Index_OtherConfig = GetIntValueFrom_uint8_t(Data65_B2);
 
                     // Telnet is inverted compared with the other flags: 0 shows "Enabled" and any
@@ -2412,12 +2412,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_NetworkIPByte = new Byte[TempValue];
+                    Byte[] m_NetworkIPByte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_NetworkIPByte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -2439,7 +2439,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B3 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_HeartBeatInterval_Network = GetIntValueFrom_uint8_t(Data65_B2, Data65_B3);
 
                     // Two 4-byte header-only records are stepped over here. They keep the admin
@@ -2471,12 +2471,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_AdminUserNameByte = new Byte[TempValue];
+                    Byte[] m_AdminUserNameByte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_AdminUserNameByte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -2494,12 +2494,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_AdminPasswordByte = new Byte[TempValue];
+                    Byte[] m_AdminPasswordByte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_AdminPasswordByte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -2517,12 +2517,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_UserUserNameByte = new Byte[TempValue];
+                    Byte[] m_UserUserNameByte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_UserUserNameByte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -2540,12 +2540,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_UserPasswordByte = new Byte[TempValue];
+                    Byte[] m_UserPasswordByte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_UserPasswordByte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -2565,7 +2565,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B2 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_LogonFrameType_Index_CustomFrame = GetIntValueFrom_uint8_t(Data65_B2);
 
                     ///CustomFrame 登录帧
@@ -2577,12 +2577,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_LogonFrameByte = new Byte[TempValue];
+                    Byte[] m_LogonFrameByte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_LogonFrameByte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -2602,7 +2602,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B2 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_LogonReplyFrameType_Index_CustomFrame = GetIntValueFrom_uint8_t(Data65_B2);
 
                     ///CustomFrame 登录应答帧
@@ -2614,12 +2614,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_LogonReplyFrameByte = new Byte[TempValue];
+                    Byte[] m_LogonReplyFrameByte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_LogonReplyFrameByte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -2639,7 +2639,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B2 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_HeartBeatFrameType_Index_CustomFrame = GetIntValueFrom_uint8_t(Data65_B2);
 
                     ///CustomFrame 心跳帧
@@ -2651,12 +2651,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_HeartBeatFrameByte = new Byte[TempValue];
+                    Byte[] m_HeartBeatFrameByte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_HeartBeatFrameByte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -2676,7 +2676,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B2 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_ExitFrameType_Index_CustomFrame = GetIntValueFrom_uint8_t(Data65_B2);
 
                     ///CustomFrame 退出帧
@@ -2688,12 +2688,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_ExitFrameByte = new Byte[TempValue];
+                    Byte[] m_ExitFrameByte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_ExitFrameByte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -2713,7 +2713,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B2 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_ExitReplyFrameType_Index_CustomFrame = GetIntValueFrom_uint8_t(Data65_B2);
 
                     ///CustomFrame 退出应答帧
@@ -2725,12 +2725,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_ExitReplyFrameByte = new Byte[TempValue];
+                    Byte[] m_ExitReplyFrameByte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_ExitReplyFrameByte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -2750,7 +2750,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B2 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_HeartBeatReplyFrameType_Index_CustomFrame = GetIntValueFrom_uint8_t(Data65_B2);
 
                     ///CustomFrame 心跳应答帧
@@ -2762,12 +2762,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_HeartBeatReplyFrameByte = new Byte[TempValue];
+                    Byte[] m_HeartBeatReplyFrameByte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_HeartBeatReplyFrameByte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -2903,7 +2903,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B2 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     // The station mode arrives after the custom frames, long after the other DTU
                     // fields.
                     m_StationMode_Index_DTU = GetIntValueFrom_uint8_t(Data65_B2);
@@ -2929,12 +2929,12 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B1 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
 
-                    Byte[] m_HostIPByte = new Byte[TempValue];
+                    Byte[] m_HostIPByte = new Byte[DataLength];
                     k = 0;
 
-                    while (k < TempValue)
+                    while (k < DataLength)
                     {
                         m_HostIPByte[k] = CopyData[ArrayIndex];
                         ArrayIndex += 1;
@@ -2954,7 +2954,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B2 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_PacketLossCount_ICMP = GetIntValueFrom_uint8_t(Data65_B2);
 
                     ///ICMP 网络空闲间隔
@@ -2970,7 +2970,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B3 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_NetworkFreeInterval_ICMP = GetIntValueFrom_uint8_t(Data65_B2, Data65_B3);
 
                     // A 5-byte record stepped over so the network mode records that follow line
@@ -2997,7 +2997,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B2 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     // The GPRS1 network mode is read here, near the end of the packet, not with
                     // the other GPRS1 fields.
                     m_NetMode_Index_GPRS1 = GetIntValueFrom_uint8_t(Data65_B2);
@@ -3013,7 +3013,7 @@ namespace DTUConfig
                     ArrayIndex += 1;
                     Data65_B2 = CopyData[ArrayIndex];
                     ArrayIndex += 1;
-                    TempValue = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
+                    DataLength = GetIntValueFrom_uint8_t(Data65_B0, Data65_B1);
                     m_NetMode_Index_GPRS2 = GetIntValueFrom_uint8_t(Data65_B2);
 
                     switch (m_NetMode_Index_GPRS1)
@@ -4012,10 +4012,10 @@ namespace DTUConfig
             return Temp;
         }
 
-        public int GetIntValueFrom_uint8_t(Byte DataHigh)
+        public int GetIntValueFrom_uint8_t(Byte Data)
         {
             // A single byte, 0 to 255.
-            return DataHigh;
+            return Data;
         }
 
         public int GetIntValueFrom_uint8_t(Byte DataHigh, Byte DataLow)
