@@ -4127,7 +4127,7 @@ namespace DTUConfig
             }
         }
 
-        //校验-OK
+        //校验
         public String LoadParityBit(Int32 IndexParam)
         {
             // 0 is None, 1 is Odd, 2 is Even; any other code shows None.
